@@ -13,9 +13,9 @@ namespace Point2DSequence{
 			Y=pt.Y;
 		}
 		public void normalize(){//向量的正则化
-			double temp=Math.Sqrt(X*X+Y*Y);
-			X/=temp;
-			Y/=temp;
+			double length=Math.Sqrt(X*X+Y*Y);
+			X/=length;
+			Y/=length;
 		}
 		public double operator_mult(Point2D val){//向量的点成操作
 			return X*val.X+Y*val.Y;
