@@ -53,10 +53,10 @@ namespace Point2DSequence{
 			List<int> indexSet=new List<int>();
 			List<bool> istraversedPtSet= new List<bool>();//访问数组
 
-			int flag=0;
-			while (flag<xoyPointSet.Count){
+			int initIndex=0;
+			while (initIndex<xoyPointSet.Count){
 				istraversedPtSet.Add(false);
-				flag++;
+				initIndex++;
 			}
 
 			// An empty list gives a null centre, but the loop below never runs and an empty list
